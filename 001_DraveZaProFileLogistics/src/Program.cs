@@ -8,7 +8,13 @@ namespace DraveZa.Pro.FileLogistics
         static string TestPath = "C:\\Users\\SampleUser\\Videos\\MP3-s";
         static void Main(string[] args)
         {
-            JpegFileInfo info = JpegFileInfo.ReadFrom("E:\\Backup\\#From Old Backup\\Backup fra brikke mobil brikke 8 GB\\DCIM\\01-1-1.jpg");
+            if (args.Length > 1 && args[0] == "--sort-mp3s")
+            {
+                TestPath = args[1];
+                SortMP3s();
+                return;
+            }
+            JpegFileInfo info = JpegFileInfo.ReadFrom(args.Length > 0 ? args[0] : "E:\\Backup\\#From Old Backup\\Backup fra brikke mobil brikke 8 GB\\DCIM\\01-1-1.jpg");
             if (info.Corrupted)
             {
                 Console.WriteLine("Image corrupted");
@@ -28,8 +34,12 @@ namespace DraveZa.Pro.FileLogistics
             foreach (FileInfo file in testDir.GetFiles())
             {
                 // Names must look like "Artist - Album"; a name with no hyphen gives one part, and
-                // infoSplit[1] then throws IndexOutOfRangeException.
+                // the file stays where it is.
                 string[] infoSplit = file.Name.Replace(file.Extension, "").Split('-');
+                if (infoSplit.Length < 2)
+                {
+                    continue;
+                }
                 // CreateSubdirectory returns the existing folder if it is already there, so tracks
                 // by the same artist share one folder.
                 DirectoryInfo artist = sorted.CreateSubdirectory(infoSplit[0].Trim());

@@ -420,6 +420,7 @@ namespace DraveZa.Pro.FileLogisticsGui {
             this.checkedListBox_Maker.Name = "checkedListBox_Maker";
             this.checkedListBox_Maker.Size = new System.Drawing.Size(151, 259);
             this.checkedListBox_Maker.TabIndex = 0;
+            this.checkedListBox_Maker.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBox_Maker_ItemCheck);
             // 
             // statusStrip1
             // 

@@ -322,7 +322,7 @@ namespace DraveZa.Pro.FileLogisticsGui {
             foreach(var item in listBox_MainImages.SelectedItems) {
                 filterdFiles.Add(item as VirtualImageFile);
             }
-            UpdateFilterBox();
+            UpdateFilter();
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace DraveZa.Pro.FileLogisticsGui {
             if(ds.ShowDialog(this) == DialogResult.OK) {
                 filterdFiles.Clear();
                 filterdFiles.AddRange(ds.FilterdFiles);
-                UpdateFilterBox();
+                UpdateFilter();
             }
         }
 
@@ -399,16 +399,20 @@ namespace DraveZa.Pro.FileLogisticsGui {
         }
 
         private void button_Remove_Click(object sender, EventArgs e) {
+            foreach(int index in listBox_FilteredImages.SelectedIndices.Cast<int>().OrderByDescending(i => i))
+                filterdFiles.RemoveAt(index);
+            UpdateFilter();
         }
 
         /// <summary>
         /// Only neighbouring entries are compared, so a file is dropped only when it comes right
         /// after one with the same FileSize, ImageSize and DateTaken. The first file of each such
-        /// run is kept. The list is sorted by DateTaken only in LoadFilter, and button_Add appends
-        /// without sorting.
+        /// run is kept. The list is sorted by DateTaken and FileSize first, since button_Add
+        /// appends without sorting.
         /// </summary>
         private void button_RemoveDuplicates_Click(object sender, EventArgs e) {
             List<VirtualImageFile> prunedFiles = new List<VirtualImageFile>();
+            filterdFiles = filterdFiles.OrderBy(f => f.DateTaken).ThenBy(f => f.FileSize).ToList();
 
             VirtualImageFile currentFile = null;
             foreach(VirtualImageFile file in filterdFiles) {
@@ -421,7 +425,7 @@ namespace DraveZa.Pro.FileLogisticsGui {
             }
 
             filterdFiles = prunedFiles;
-            UpdateFilterBox();
+            UpdateFilter();
         }
 
         /// <summary>
@@ -442,7 +446,7 @@ namespace DraveZa.Pro.FileLogisticsGui {
         }
 
         private void listBox_MainImages_MouseDoubleClick(object sender, MouseEventArgs e) {
-            VirtualImageFile v = listBox_MainImages.SelectedItem as VirtualImageFile;
+            VirtualImageFile v = (sender as ListBox).SelectedItem as VirtualImageFile;
             if(v != null)
                 System.Diagnostics.Process.Start(v.FileInfo.FullName);
         }
@@ -515,6 +519,14 @@ namespace DraveZa.Pro.FileLogisticsGui {
                 filterdModels.Add(checkedListBox_Model.Items[e.Index].ToString());
             else
                 filterdModels.Remove(checkedListBox_Model.Items[e.Index].ToString());
+            UpdateImageBox();
+        }
+
+        private void checkedListBox_Maker_ItemCheck(object sender, ItemCheckEventArgs e) {
+            if(e.NewValue == CheckState.Checked)
+                filterdMakers.Add(checkedListBox_Maker.Items[e.Index].ToString());
+            else
+                filterdMakers.Remove(checkedListBox_Maker.Items[e.Index].ToString());
             UpdateImageBox();
         }
 
