@@ -105,6 +105,60 @@ namespace DraveZa.Pro.FileLogistics.Tests
             Assert.Equal(2, Collection().Length);
         }
 
+        /// <summary>
+        /// A model is selected and checked, the selection is emptied, and one more folder is
+        /// searched, with the folder and message boxes answered by OK.
+        /// </summary>
+        [Fact]
+        public void NewSearchShowsAllImagesWithModelsUnchecked()
+        {
+            CheckedListBox models = Field<CheckedListBox>("checkedListBox_Model");
+            models.SelectedIndex = models.Items.IndexOf("Canon Model");
+            models.SetItemChecked(models.SelectedIndex, true);
+            models.SelectedIndex = -1;
+            Photo(Path.Combine("more", "d.jpg"), "Sony", "2022:01:01 00:00:00");
+            Field<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = Path.Combine(Folder, "more");
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToArray())
+                {
+                    dialog.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+
+            Click("button_SearchFolder_Click");
+            ListBox main = Field<ListBox>("listBox_MainImages");
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (models.Items.Count < 3 && DateTime.Now < end)
+            {
+                Application.DoEvents();
+            }
+            timer.Stop();
+
+            Assert.Equal(6, main.Items.Count);
+            Assert.Empty(models.CheckedItems);
+        }
+
+        /// <summary>
+        /// The collection keeps an image whose file is then deleted; selecting it in the
+        /// collection list and the collection view shows its date.
+        /// </summary>
+        [Fact]
+        public void SelectingDeletedCollectionImageKeepsWindow()
+        {
+            Add(0);
+            VirtualImageFile image = form.GetFilteredItems().Single();
+            image.FileInfo.Delete();
+
+            Field<ListBox>("listBox_FilteredImages").SelectedIndex = 0;
+            TreeView view = Field<TreeView>("treeView_VirtualFolders");
+            view.SelectedNode = view.Nodes[0].Nodes[0].Nodes[0];
+
+            Assert.Equal(image.DateTaken.ToString(), Field<Label>("label_SelectedDate").Text);
+        }
+
         [Fact]
         public void CheckDuplicatesKeepsTickedImagesOnOK()
         {

@@ -18,7 +18,7 @@ namespace DraveZa.Pro.FileLogistics
         ResolutionUnit = 0x0128,
         Software = 0x0131,
         DateTime = 0x0132,
-        YCbCrCoefficients = 211,
+        YCbCrCoefficients = 0x0211,
         YCbCrPositioning = 0x0213,
         /// <summary>
         /// This entry's value is the offset of the EXIF sub-directory that holds tags such as

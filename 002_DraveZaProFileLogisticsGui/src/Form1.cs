@@ -100,6 +100,9 @@ namespace DraveZa.Pro.FileLogisticsGui {
         private void UpdateFilterCheckbox() {
             checkedListBox_Maker.Items.Clear();
             checkedListBox_Model.Items.Clear();
+            // The new lists start unchecked, so no maker or model filters the images any more.
+            filterdMakers.Clear();
+            filterdModels.Clear();
 
             foreach(string maker in imageManager.GetMakers())
                 if(maker != null)
@@ -120,18 +123,20 @@ namespace DraveZa.Pro.FileLogisticsGui {
                 return;
 
             TextReader reader = new StreamReader("Filtered.txt");
-            string line = "";
-            while((line = reader.ReadLine()) != null) {
-                if(string.IsNullOrWhiteSpace(line))
-                    continue;
+            try {
+                string line = "";
+                while((line = reader.ReadLine()) != null) {
+                    if(string.IsNullOrWhiteSpace(line))
+                        continue;
 
-                VirtualImageFile virtualFile = VirtualImageFile.OldParse(line);
-                filterdFiles.Add(virtualFile);
+                    VirtualImageFile virtualFile = VirtualImageFile.OldParse(line);
+                    filterdFiles.Add(virtualFile);
+                }
+
+                filterdFiles.Sort((a, b) => a.DateTaken.CompareTo(b.DateTaken));
+            } finally {
+                reader.Close();
             }
-
-            filterdFiles.Sort((a, b) => a.DateTaken.CompareTo(b.DateTaken));
-
-            reader.Close();
         }
 
         /// <summary>
@@ -390,8 +395,8 @@ namespace DraveZa.Pro.FileLogisticsGui {
                 MessageBox.Show("Started finding all files, this might take a while for folders with many files in them.");
                 await t;
 
-                UpdateImageBox();
                 UpdateFilterCheckbox();
+                UpdateImageBox();
                 UpdateFolderTreeView();
 
                 imageManager.SaveResult();
@@ -455,7 +460,9 @@ namespace DraveZa.Pro.FileLogisticsGui {
             VirtualImageFile file = listBox_FilteredImages.SelectedItem as VirtualImageFile;
 
             if(file != null) {
-                pictureBox_Display.Load(file.FileInfo.FullName);
+                try {
+                    pictureBox_Display.Load(file.FileInfo.FullName);
+                } catch { }
                 label_SelectedDate.Text = file.DateTaken.ToString();
             }
         }
@@ -506,7 +513,9 @@ namespace DraveZa.Pro.FileLogisticsGui {
 
         private void treeView_VirtualFolders_AfterSelect(object sender, TreeViewEventArgs e) {
             if(treeView_VirtualFolders.SelectedNode != null && filterBindings.ContainsKey(treeView_VirtualFolders.SelectedNode)) {
-                pictureBox_Display.Load(filterBindings[treeView_VirtualFolders.SelectedNode].FileInfo.FullName);
+                try {
+                    pictureBox_Display.Load(filterBindings[treeView_VirtualFolders.SelectedNode].FileInfo.FullName);
+                } catch { }
             }
         }
 
@@ -539,11 +548,11 @@ namespace DraveZa.Pro.FileLogisticsGui {
             listBox_FilterPreview.Items.Clear();
 
             // The preview uses only the corrupt and pixel filters plus the selected model. It
-            // ignores the checked model and maker lists.
+            // ignores the checked model and maker lists, and is empty when no model is selected.
             foreach(VirtualImageFile f in imageManager.GetFilterdImageFiles(new Func<VirtualImageFile, bool>[] {
                 corruptFilter,
                 pixelFilter,
-                v => v.Model == checkedListBox_Model.SelectedItem.ToString()
+                v => checkedListBox_Model.SelectedItem != null && v.Model == checkedListBox_Model.SelectedItem.ToString()
             }).OrderBy(v => v.DateTaken))
                 listBox_FilterPreview.Items.Add(f);
 
