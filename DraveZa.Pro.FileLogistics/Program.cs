@@ -20,7 +20,7 @@ namespace DraveZa.Pro.FileLogistics
                 Console.WriteLine("Image corrupted");
             }
             uint width = (uint)info.GetMetaInfo(DraveZa.Pro.FileLogistics.IFDTagIDs.ExifImageWidth);
-            uint height = (uint)info.GetMetaInfo(DraveZa.Pro.FileLogistics.IFDTagIDs.ExifimageHeight);
+            uint height = (uint)info.GetMetaInfo(DraveZa.Pro.FileLogistics.IFDTagIDs.ExifImageHeight);
 
             Console.WriteLine($"Image dimmensions: {width}x{height}");
             Console.ReadKey();

@@ -40,7 +40,7 @@ namespace DraveZa.Pro.FileLogistics
                 ?? ParseDate(info.GetMetaInfo(IFDTagIDs.DateTime))
                 ?? file.LastWriteTime;
             FileSize = file.Length;
-            ImageSize = new Size((int)((info.GetMetaInfo(IFDTagIDs.ExifImageWidth) as uint?) ?? 0), (int)((info.GetMetaInfo(IFDTagIDs.ExifimageHeight) as uint?) ?? 0));
+            ImageSize = new Size((int)((info.GetMetaInfo(IFDTagIDs.ExifImageWidth) as uint?) ?? 0), (int)((info.GetMetaInfo(IFDTagIDs.ExifImageHeight) as uint?) ?? 0));
             Corrupted = info.Corrupted;
         }
 

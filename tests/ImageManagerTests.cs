@@ -76,7 +76,7 @@ namespace DraveZa.Pro.FileLogistics.Tests
         {
             string path = Path.Combine(Folder, "my photos", "a b.jpg");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllBytes(path, Jpeg(true, new (IFDTagIDs, object)[0], new[] { (IFDTagIDs.ExifImageWidth, (object)1200u), (IFDTagIDs.ExifimageHeight, (object)1000u) }));
+            File.WriteAllBytes(path, Jpeg(true, new (IFDTagIDs, object)[0], new[] { (IFDTagIDs.ExifImageWidth, (object)1200u), (IFDTagIDs.ExifImageHeight, (object)1000u) }));
             VirtualImageFile original = new VirtualImageFile(new FileInfo(path), new DirectoryWrapper(new DirectoryInfo(Folder)));
 
             VirtualImageFile parsed = VirtualImageFile.OldParse(original.GetSaveString());

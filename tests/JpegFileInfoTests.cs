@@ -14,13 +14,13 @@ namespace DraveZa.Pro.FileLogistics.Tests
             string path = Path.Combine(Folder, "photo.jpg");
             File.WriteAllBytes(path, Jpeg(littleEndian,
                 new[] { (IFDTagIDs.Model, (object)"Canon EOS 5D Mark II") },
-                new[] { (IFDTagIDs.ExifImageWidth, shortWidth ? (object)(ushort)4000 : 4000u), (IFDTagIDs.ExifimageHeight, (object)3000u) }));
+                new[] { (IFDTagIDs.ExifImageWidth, shortWidth ? (object)(ushort)4000 : 4000u), (IFDTagIDs.ExifImageHeight, (object)3000u) }));
 
             JpegFileInfo info = JpegFileInfo.ReadFrom(path);
 
             Assert.False(info.Corrupted);
             Assert.Equal(4000u, info.GetMetaInfo(IFDTagIDs.ExifImageWidth));
-            Assert.Equal(3000u, info.GetMetaInfo(IFDTagIDs.ExifimageHeight));
+            Assert.Equal(3000u, info.GetMetaInfo(IFDTagIDs.ExifImageHeight));
             Assert.Equal("Canon EOS 5D Mark II", info.GetMetaInfo(IFDTagIDs.Model));
             Assert.Null(info.GetMetaInfo(IFDTagIDs.Maker));
         }

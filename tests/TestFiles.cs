@@ -110,7 +110,7 @@ namespace DraveZa.Pro.FileLogistics.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, Jpeg(false,
                 new[] { (IFDTagIDs.Maker, (object)maker), (IFDTagIDs.Model, (object)(maker + " Model")) },
-                new[] { (IFDTagIDs.DateTimeOriginal, (object)date), (IFDTagIDs.ExifImageWidth, (object)width), (IFDTagIDs.ExifimageHeight, (object)height) }));
+                new[] { (IFDTagIDs.DateTimeOriginal, (object)date), (IFDTagIDs.ExifImageWidth, (object)width), (IFDTagIDs.ExifImageHeight, (object)height) }));
             return path;
         }
 
