@@ -19,8 +19,8 @@ namespace DraveZa.Pro.FileLogistics
             {
                 Console.WriteLine("Image corrupted");
             }
-            uint width = (uint)info.GetMetaInfo(DraveZa.Pro.FileLogistics.IFDTagIDs.ExifImageWidth);
-            uint height = (uint)info.GetMetaInfo(DraveZa.Pro.FileLogistics.IFDTagIDs.ExifImageHeight);
+            uint width = (uint)info.GetMetaInfo(IFDTagIDs.ExifImageWidth);
+            uint height = (uint)info.GetMetaInfo(IFDTagIDs.ExifImageHeight);
 
             Console.WriteLine($"Image dimmensions: {width}x{height}");
             Console.ReadKey();

@@ -147,7 +147,7 @@ namespace DraveZa.Pro.FileLogisticsGui {
             TextWriter writer = new StreamWriter("Filtered.txt");
             foreach(var virtualFile in filterdFiles) {
                 if(virtualFile is VirtualImageFile)
-                    writer.WriteLine((virtualFile as VirtualImageFile).GetSaveString());
+                    writer.WriteLine(virtualFile.GetSaveString());
             }
 
             writer.Close();
