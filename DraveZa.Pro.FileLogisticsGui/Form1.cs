@@ -10,7 +10,7 @@ using System.IO;
 namespace DraveZa.Pro.FileLogisticsGui {
     public partial class Form1: Form {
         private ImageManager imageManager;
-        private DuplicateSelector ds;
+        private DuplicateSelector duplicateSelector;
 
         private Dictionary<TreeNode, DirectoryWrapper> bindings = new Dictionary<TreeNode, DirectoryWrapper>();
         private Dictionary<TreeNode, VirtualImageFile> filterBindings = new Dictionary<TreeNode, VirtualImageFile>();
@@ -27,7 +27,7 @@ namespace DraveZa.Pro.FileLogisticsGui {
             imageManager = new ImageManager();
             imageManager.SearchUpdate += ImageManager_SearchUpdate;
             imageManager.LoadNewResult();
-            ds = new DuplicateSelector(this);
+            duplicateSelector = new DuplicateSelector(this);
             LoadFilter();
             UpdateImageBox();
             UpdateFilterCheckbox();
@@ -335,9 +335,9 @@ namespace DraveZa.Pro.FileLogisticsGui {
         /// selection as it was.
         /// </summary>
         private void button_CheckDuplicates_Click(object sender, EventArgs e) {
-            if(ds.ShowDialog(this) == DialogResult.OK) {
+            if(duplicateSelector.ShowDialog(this) == DialogResult.OK) {
                 filterdFiles.Clear();
-                filterdFiles.AddRange(ds.FilterdFiles);
+                filterdFiles.AddRange(duplicateSelector.FilterdFiles);
                 UpdateFilter();
             }
         }
